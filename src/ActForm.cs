@@ -1,0 +1,34 @@
+using System;
+using System.Diagnostics;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using SDF = System.Diagnostics.FileVersionInfo;
+
+namespace Norreren.DeleteSecondaryContacts
+{
+    public partial class ActForm : Form
+    {
+        public ActForm()
+        {
+            InitializeComponent();
+   
+        }
+
+        private void qlmWebBasicActivationControl1_Load(object sender, EventArgs e)
+        {
+          
+        }
+
+        private void ActForm_Load(object sender, EventArgs e)
+        {
+            // Wired on form load, after InitializeComponent has created the control; without this,
+            // the control's close request leaves this window open.
+            qlmWebBasicActivationControl1.QlmClose += new QlmControls.QlmWebBasicActivationControl.QlmCloseHandler(qlmWebBasicActivationControl1_QlmClose);
+        }
+
+        private void qlmWebBasicActivationControl1_QlmClose()
+        {
+            Close();
+        }
+    }
+}
