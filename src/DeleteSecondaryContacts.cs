@@ -39,7 +39,7 @@ namespace Norreren.DeleteSecondaryContacts
 
         private void ShutdownPlugin(object sender, EventArgs e)
         {
-            RevokeRegisteredCommands(GetResourceString(516));
+            RevokeRegisteredCommands(GetResourceString(288));
         }
 
         public void OnUnLoad()
