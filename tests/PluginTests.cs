@@ -27,17 +27,18 @@ public class PluginTests
         {
             foreach (var form in Application.OpenForms.Cast<Form>().Where(handled.Add).ToList())
             {
-                var control = form is ActForm ? form.Controls[0] : form;
                 if (form is ActForm)
                 {
+                    var control = form.Controls[0];
                     control.Controls.OfType<TextBox>().Single().Text = "ABCDE-12345";
                     Click(control, "Activate");
                     shown.Add(control.Controls[control.Controls.Count - 1].Text);
+                    Click(control, "Close");
+                    continue;
                 }
-                else
-                    shown.Add(form.Text + "|" + form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
-                Click(control, form is ActForm ? "Close" : yes ? "Yes" : "No");
-                Click(control, "OK");
+                shown.Add(form.Text + "|" + form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
+                Click(form, yes ? "Yes" : "No");
+                Click(form, "OK");
             }
         };
         timer.Start();
