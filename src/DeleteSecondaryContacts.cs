@@ -100,20 +100,22 @@ namespace Norreren.DeleteSecondaryContacts
 
             try
             {
-                foreach (var tempContact in CurrentContacts)
-                {
-                    QueriedContactList = LoadedApplication.ActFramework.Contacts.GetSecondaryContacts(null, (Contact)tempContact);
-                    if (QueriedContactList != null && QueriedContactList.Count > 0)
+                if (CurrentContacts != null)
+                    foreach (var tempContact in CurrentContacts)
                     {
-                        foreach (Contact QueriedContact in QueriedContactList)
-                            LoadedApplication.ActFramework.Contacts.DeleteContact(QueriedContact);
+                        QueriedContactList = LoadedApplication.ActFramework.Contacts.GetSecondaryContacts(null, (Contact)tempContact);
+                        if (QueriedContactList != null && QueriedContactList.Count > 0)
+                        {
+                            foreach (Contact QueriedContact in QueriedContactList)
+                                LoadedApplication.ActFramework.Contacts.DeleteContact(QueriedContact);
+                        }
+                        System.Windows.Forms.Application.DoEvents();
                     }
-                    System.Windows.Forms.Application.DoEvents();
-                }
             }
             catch (System.Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show(ex.Message, GetResourceString(1036));
+                return;
             }
 
             System.Windows.Forms.MessageBox.Show(GetResourceString(1106), GetResourceString(462));

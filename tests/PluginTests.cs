@@ -93,10 +93,13 @@ public class PluginTests
         Contacts(151, 1);
         Assert.Equal(new[] { "462|656", "462|808", "462|1106" }, Answer(() => Call("DeleteSecondaryContact", "cmd")));
 
-        app.ApplicationState.CurrentContactList = null;
+        app.ApplicationState.CurrentContactList = new ContactList(new[] { new Contact("Contact"), null });
         var shown = Answer(() => Call("DeleteSecondaryContact", "cmd"));
+        Assert.Equal(2, shown.Count);
         Assert.StartsWith("1036|", shown[1]);
-        Assert.Equal("462|1106", shown[2]);
+
+        app.ApplicationState.CurrentContactList = null;
+        Assert.Equal(new[] { "462|656", "462|1106" }, Answer(() => Call("DeleteSecondaryContact", "cmd")));
     }
 
     [Fact]
