@@ -1,8 +1,5 @@
 using System;
-using System.Diagnostics;
 using System.Windows.Forms;
-using Microsoft.Win32;
-using SDF = System.Diagnostics.FileVersionInfo;
 
 namespace Norreren.DeleteSecondaryContacts
 {
