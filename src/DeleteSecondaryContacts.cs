@@ -73,14 +73,12 @@ namespace Norreren.DeleteSecondaryContacts
 
         private void RevokeRegisteredCommands(string DisplayName)
         {
-            CommandBarControl menu;
-
             LoadedApplication.RevokeCommand(DisplayName);
-            menu = (CommandBarControl)LoadedApplication.Explorer.CommandBarCollection[GetResourceString(616)]
+            var menu = LoadedApplication.Explorer.CommandBarCollection[GetResourceString(616)]
                 .ControlCollection[DisplayName];
 
-            ((CommandBarControl)LoadedApplication.Explorer.CommandBarCollection[GetResourceString(616)]
-                .ControlCollection[GetMenuParent(DisplayName)]).RemoveSubItem(menu);
+            LoadedApplication.Explorer.CommandBarCollection[GetResourceString(616)]
+                .ControlCollection[GetMenuParent(DisplayName)].RemoveSubItem(menu);
         }
 
         private void DeleteSecondaryContact(string CommandName)
@@ -96,14 +94,12 @@ namespace Norreren.DeleteSecondaryContacts
             if (CurrentContacts != null && CurrentContacts.Count > 150)
                 System.Windows.Forms.MessageBox.Show(GetResourceString(808), GetResourceString(462));
 
-            ContactList QueriedContactList = null;
-
             try
             {
                 if (CurrentContacts != null)
-                    foreach (var tempContact in CurrentContacts)
+                    foreach (Contact contact in CurrentContacts)
                     {
-                        QueriedContactList = LoadedApplication.ActFramework.Contacts.GetSecondaryContacts(null, (Contact)tempContact);
+                        ContactList QueriedContactList = LoadedApplication.ActFramework.Contacts.GetSecondaryContacts(null, contact);
                         if (QueriedContactList != null && QueriedContactList.Count > 0)
                         {
                             foreach (Contact QueriedContact in QueriedContactList)
@@ -123,7 +119,7 @@ namespace Norreren.DeleteSecondaryContacts
 
         private static string GetResourceString(int index)
         {
-            return (string)c.StringResources.gu(index);
+            return c.StringResources.gu(index);
         }
     }
 }
