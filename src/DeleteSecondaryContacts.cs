@@ -39,7 +39,7 @@ namespace Norreren.DeleteSecondaryContacts
 
         private void ShutdownPlugin(object sender, EventArgs e)
         {
-            RevokeRegisteredCommands(GetResourceString(288));
+            RevokeRegisteredCommand(GetResourceString(288));
         }
 
         public void OnUnLoad()
@@ -49,7 +49,7 @@ namespace Norreren.DeleteSecondaryContacts
         private void RegisterPlugInCommand(string DisplayName, string CommandName, CommandHandler handler)
         {
             if (IsCommandRegistered(DisplayName))
-                RevokeRegisteredCommands(DisplayName);
+                RevokeRegisteredCommand(DisplayName);
 
             var menu = LoadedApplication.Explorer.CommandBarCollection[GetResourceString(616)]
                 .ControlCollection[GetMenuParent(DisplayName)];
@@ -71,7 +71,7 @@ namespace Norreren.DeleteSecondaryContacts
             return DisplayName.Substring(0, DisplayName.LastIndexOf(GetResourceString(650)));
         }
 
-        private void RevokeRegisteredCommands(string DisplayName)
+        private void RevokeRegisteredCommand(string DisplayName)
         {
             LoadedApplication.RevokeCommand(DisplayName);
             var menu = LoadedApplication.Explorer.CommandBarCollection[GetResourceString(616)]

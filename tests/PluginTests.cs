@@ -117,7 +117,7 @@ public class PluginTests
         Assert.Equal(CommandBarControl.ItemDisplayStyle.TextOnly, Assert.Single(parent.SubItems).DisplayStyle);
         Assert.Equal(new[] { "462|656" }, Answer(() => app.Commands[name](name), yes: false));
 
-        Call("RevokeRegisteredCommands", name);
+        Call("RevokeRegisteredCommand", name);
         Assert.Empty(app.Commands);
         Assert.Empty(parent.SubItems);
     }
